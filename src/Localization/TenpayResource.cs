@@ -1,0 +1,5 @@
+namespace QuaviNia.TaldeTia.Wechat.Tenpay.Localization;
+
+public class TenpayResource
+{
+}

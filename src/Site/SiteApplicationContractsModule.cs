@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace QuaviNia.TaldeTia.Site;
+
+public class SiteApplicationContractsModule : AbpModule
+{
+}

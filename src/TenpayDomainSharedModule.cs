@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace QuaviNia.TaldeTia.Wechat.Tenpay;
+
+public class TenpayDomainSharedModule : AbpModule
+{
+}
