@@ -5,18 +5,12 @@ using Volo.Abp.Modularity;
 
 namespace Volo.Abp.Application
 {
-    public class AbpDddApplicationContractsModule : AbpModule
-    {
-    }
+    public class AbpDddApplicationContractsModule : AbpModule { }
 }
 
 namespace Volo.Abp.Application.Services
 {
-    public interface IApplicationService
-    {
-    }
+    public interface IApplicationService { }
 
-    public abstract class ApplicationService : IApplicationService, ITransientDependency
-    {
-    }
+    public abstract class ApplicationService : IApplicationService, ITransientDependency { }
 }

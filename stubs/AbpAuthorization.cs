@@ -7,9 +7,7 @@ using Volo.Abp.Modularity;
 
 namespace Volo.Abp.Authorization
 {
-    public class AbpAuthorizationModule : AbpModule
-    {
-    }
+    public class AbpAuthorizationModule : AbpModule { }
 }
 
 namespace Volo.Abp.Authorization.Permissions
@@ -29,12 +27,7 @@ namespace Volo.Abp.Authorization.Permissions
         PermissionGroupDefinition AddGroup(string name, LocalizableString displayName = null);
     }
 
-    public class PermissionGroupDefinition(string name, LocalizableString displayName)
-    {
-        public string Name { get; } = name;
-
-        public LocalizableString DisplayName { get; } = displayName;
-    }
+    public record PermissionGroupDefinition(string Name, LocalizableString DisplayName);
 
     public class PermissionDefinitionManager : IPermissionDefinitionContext, ISingletonDependency
     {
@@ -50,9 +43,8 @@ namespace Volo.Abp.Authorization.Permissions
 
         public PermissionGroupDefinition AddGroup(string name, LocalizableString displayName = null)
         {
-            var group = new PermissionGroupDefinition(name, displayName);
-            _groups.Add(group);
-            return group;
+            _groups.Add(new PermissionGroupDefinition(name, displayName));
+            return _groups[^1];
         }
 
         public IReadOnlyList<PermissionGroupDefinition> GetGroups() => _groups;

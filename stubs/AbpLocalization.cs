@@ -4,11 +4,7 @@ using System;
 
 namespace Volo.Abp.Localization;
 
-public class LocalizableString(Type resourceType, string name)
+public record LocalizableString(Type ResourceType, string Name)
 {
-    public Type ResourceType { get; } = resourceType;
-
-    public string Name { get; } = name;
-
     public static LocalizableString Create<TResource>(string name) => new(typeof(TResource), name);
 }
