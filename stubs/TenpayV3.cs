@@ -2,6 +2,7 @@
 // serves: only what this module uses, under the library's names. The payment platform behind the client is not
 // rebuilt: the client answers from memory and signs with the merchant's key.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
@@ -30,6 +31,8 @@ namespace SKIT.FlurlHttpClient.Wechat.TenpayV3
 
     public class WechatTenpayClient(WechatTenpayClientOptions options)
     {
+        private static readonly ConcurrentDictionary<string, CreateRefundDomesticRefundResponse> Refunds = new();
+
         public Task<CreatePayTransactionJsapiResponse> ExecuteCreatePayTransactionJsapiAsync(
             CreatePayTransactionJsapiRequest request)
         {
@@ -52,6 +55,26 @@ namespace SKIT.FlurlHttpClient.Wechat.TenpayV3
                 ["appId"] = appId, ["timeStamp"] = timeStamp, ["nonceStr"] = nonceStr, ["package"] = package,
                 ["signType"] = "RSA", ["paySign"] = Convert.ToBase64String(signature)
             };
+        }
+
+        public Task<CreateRefundDomesticRefundResponse> ExecuteCreateRefundDomesticRefundAsync(
+            CreateRefundDomesticRefundRequest request)
+        {
+            return Task.FromResult(Refunds.GetOrAdd(request.OutRefundNumber,
+                _ => new CreateRefundDomesticRefundResponse
+                {
+                    RefundId = Guid.NewGuid().ToString("N"), OutRefundNumber = request.OutRefundNumber,
+                    TransactionId = request.TransactionId, OutTradeNumber = request.OutTradeNumber,
+                    Status = "PROCESSING", Amount = request.Amount
+                }));
+        }
+
+        public Task<GetRefundDomesticRefundByOutRefundNumberResponse> ExecuteGetRefundDomesticRefundByOutRefundNumberAsync(
+            GetRefundDomesticRefundByOutRefundNumberRequest request)
+        {
+            return Task.FromResult(Refunds.TryGetValue(request.OutRefundNumber, out var refund)
+                ? refund
+                : new GetRefundDomesticRefundByOutRefundNumberResponse { ErrorCode = "RESOURCE_NOT_EXISTS", ErrorMessage = "refund not found" });
         }
     }
 }
@@ -86,11 +109,48 @@ namespace SKIT.FlurlHttpClient.Wechat.TenpayV3.Models
         public string PrepayId { get; set; }
     }
 
-    public class CreateRefundDomesticRefundResponse { }
-
-    public class GetRefundDomesticRefundByOutRefundNumberResponse
+    public class CreateRefundDomesticRefundRequest
     {
-        public static class Types { public class Amount { } public class Promotion { } }
+        public string TransactionId { get; set; }
+        public string OutTradeNumber { get; set; }
+        public string OutRefundNumber { get; set; }
+        public string Reason { get; set; }
+        public string NotifyUrl { get; set; }
+        public Types.Amount Amount { get; set; }
+
+        public static class Types
+        {
+            public class Amount : GetRefundDomesticRefundByOutRefundNumberResponse.Types.Amount { }
+        }
+    }
+
+    public class GetRefundDomesticRefundByOutRefundNumberRequest
+    {
+        public string OutRefundNumber { get; set; }
+    }
+
+    public class CreateRefundDomesticRefundResponse : GetRefundDomesticRefundByOutRefundNumberResponse { }
+
+    public class GetRefundDomesticRefundByOutRefundNumberResponse : WechatTenpayResponse
+    {
+        public string RefundId { get; set; }
+        public string OutRefundNumber { get; set; }
+        public string TransactionId { get; set; }
+        public string OutTradeNumber { get; set; }
+        public string Status { get; set; }
+        public Types.Amount Amount { get; set; }
+
+        public static class Types
+        {
+            public class Amount
+            {
+                public int Total { get; set; }
+                public int Refund { get; set; }
+                public string Currency { get; set; }
+            }
+
+            public class Promotion { }
+        }
     }
 
     public class GetPayTransactionByOutTradeNumberResponse

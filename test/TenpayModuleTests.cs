@@ -12,6 +12,7 @@ using QuaviNia.TaldeTia.Wechat.Tenpay.Dto;
 using QuaviNia.TaldeTia.Wechat.Tenpay.Localization;
 using QuaviNia.TaldeTia.Wechat.Tenpay.Permissions;
 using QuaviNia.TaldeTia.Wechat.Tenpay.Samples;
+using QuaviNia.TaldeTia.Wechat.Tenpay.Tenpay.Admin.Dto;
 using Volo.Abp;
 using Volo.Abp.Authorization.Permissions;
 using Xunit;
@@ -85,8 +86,24 @@ public class TenpayModuleTests : IDisposable
     {
         Assert.ThrowsAny<CryptographicException>(
             () => Get<IWechatTenpayCertificateValueFactoryAppService>().Create("wx-app", PkcsCert, "wrong"));
-        var manager = Get<IWechatTenpayCertificateManagerFactoryAppService>().Create("wx-a");
-        Assert.Same(manager, Get<IWechatTenpayCertificateManagerFactoryAppService>().Create("wx-a"));
-        Assert.NotSame(manager, Get<IWechatTenpayCertificateManagerFactoryAppService>().Create("wx-b"));
+        var managers = Get<IWechatTenpayCertificateManagerFactoryAppService>();
+        Assert.Same(managers.Create("wx-a"), Get<IWechatTenpayCertificateManagerFactoryAppService>().Create("wx-a"));
+        Assert.NotSame(managers.Create("wx-a"), managers.Create("wx-b"));
+    }
+
+    [Fact]
+    public async Task Refund_is_found_by_its_refund_number_and_an_unused_number_is_not()
+    {
+        var refunds = Get<IPayAdminAppService>();
+        var refund = await refunds.CreateRefunds(new RefundOrderRequestDto
+        {
+            PaymentId = PaymentId, OutTradeNumber = "order-1", OutRefundNumber = "refund-1", Total = 1000, Refund = 250
+        });
+        var lookup = new GetRefundOrderByRefundNoRequestDto { PaymentId = PaymentId, OutRefundNumber = "refund-1" };
+        var found = await refunds.GetRefundByRefundNo(lookup);
+        Assert.Equal((refund.RefundId, "PROCESSING", 1000, 250, "CNY"),
+            (found.RefundId, found.Status, found.Amount.Total, found.Amount.Refund, found.Amount.Currency));
+        lookup.OutRefundNumber = "refund-0";
+        Assert.False((await refunds.GetRefundByRefundNo(lookup)).IsSuccessful());
     }
 }
