@@ -8,5 +8,5 @@ namespace QuaviNia.TaldeTia.Wechat.Tenpay;
 /// </summary>
 public interface IWechatTenpayCertificateValueFactoryAppService
 {
-    CertificatePrivateKeyAndSerialNumberDto Create(string wxAppId, string pkcsCert, string platFromPayId);
+    CertificatePrivateKeyAndSerialNumberDto Create(string wxAppId, string pkcsCert, string platformPayId);
 }

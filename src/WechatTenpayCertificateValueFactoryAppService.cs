@@ -8,10 +8,10 @@ namespace QuaviNia.TaldeTia.Wechat.Tenpay;
 
 public class WechatTenpayCertificateValueFactoryAppService : IWechatTenpayCertificateValueFactoryAppService, ITransientDependency
 {
-    public CertificatePrivateKeyAndSerialNumberDto Create(string wxAppId, string pkcsCert, string platFromPayId)
+    public CertificatePrivateKeyAndSerialNumberDto Create(string wxAppId, string pkcsCert, string platformPayId)
     {
         using var certificate = X509CertificateLoader.LoadPkcs12(
-            Convert.FromBase64String(pkcsCert), platFromPayId, X509KeyStorageFlags.Exportable);
+            Convert.FromBase64String(pkcsCert), platformPayId, X509KeyStorageFlags.Exportable);
         using var privateKey = certificate.GetRSAPrivateKey();
         return new CertificatePrivateKeyAndSerialNumberDto
         {

@@ -11,10 +11,10 @@ public class WechatTenpayHttpClientFactoryAppService(
 {
     public WechatTenpayClient Create(PaymentDto payment)
     {
-        var certificate = certificateValueFactory.Create(payment.WxAppId, payment.PkcsCert, payment.PlatFromPayId);
+        var certificate = certificateValueFactory.Create(payment.WxAppId, payment.PkcsCert, payment.PlatformPayId);
         return new WechatTenpayClient(new WechatTenpayClientOptions
         {
-            MerchantId = payment.PlatFromPayId,
+            MerchantId = payment.PlatformPayId,
             MerchantV3Secret = payment.ApiV3Key,
             MerchantCertificateSerialNumber = certificate.SerialNumber,
             MerchantCertificatePrivateKey = certificate.PrivateKey,

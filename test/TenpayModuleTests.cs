@@ -34,7 +34,7 @@ public class TenpayModuleTests : IDisposable
             {
                 [Payment + "Id"] = PaymentId.ToString(),
                 [Payment + "WxAppId"] = "wx-app",
-                [Payment + "PlatFromPayId"] = MerchantId,
+                [Payment + "PlatformPayId"] = MerchantId,
                 [Payment + "PkcsCert"] = PkcsCert,
                 [Payment + "ApiV3Key"] = "api-v3-key",
                 [Payment + "NotifyUrl"] = "https://localhost/notify"
