@@ -9,7 +9,7 @@ public class TenpayPermissionDefinitionProvider : PermissionDefinitionProvider
     public override void Define(IPermissionDefinitionContext context)
     {
         // Only the group is defined; no permissions are added to it yet.
-        var myGroup = context.AddGroup(TenpayPermissions.GroupName, L("Permission:Tenpay"));
+        context.AddGroup(TenpayPermissions.GroupName, L("Permission:Tenpay"));
     }
 
     private static LocalizableString L(string name)
